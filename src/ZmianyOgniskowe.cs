@@ -4,7 +4,7 @@ namespace Lormebex.Szyja {
 	/** Formularz zmiany ogniskowej tarczycy.
 	 */
 	public class ZmianyOgniskowe : UserControl {
-		public RadioPanel LokalizacjaGroup = new RadioPanel("Lokalizacja:", Strings.Tarczyca.ZMIANA_LOKALIZCJA);
+		public RadioPanel LokalizacjaGroup = new RadioPanel("Lokalizacja:", Strings.Tarczyca.ZMIANA_LOKALIZACJA);
 		public TextBox InnaLokalizacja = new TextBox();
 		public RadioPanel PrawyPanel = new RadioPanel("Płat prawy:", Strings.Tarczyca.PLAT);
 		public RadioPanel LewyPanel = new RadioPanel("Płat lewy:", Strings.Tarczyca.PLAT);

@@ -20,7 +20,7 @@ namespace Lormebex.Szyja {
 			this[WIELKOSC_Y_KEY] = 0.0;
 			this[CHARAKTER_KEY] = 1;
 			this[INNY_CHARAKTER_KEY] = "";
-			this[LOK_KEWY_KEY] = 1;
+			this[LOK_LEWY_KEY] = 1;
 			this[LOK_PRAWY_KEY] = 1;
 			this[ECHOGENICZNOSC_KEY] = 1;
 			this[JEDNORODNA_KEY] = 0;
@@ -37,7 +37,7 @@ namespace Lormebex.Szyja {
 				this[WIELKOSC_Y_KEY] = z.WielkoscY.DoubleValue;
 				this[CHARAKTER_KEY] = base.GetRadioData(z.CharakterGroup);
 				this[INNY_CHARAKTER_KEY] = z.InnyCharakter.Text;
-				this[LOK_KEWY_KEY] = base.GetRadioData(z.LewyPanel);
+				this[LOK_LEWY_KEY] = base.GetRadioData(z.LewyPanel);
 				this[LOK_PRAWY_KEY] = base.GetRadioData(z.PrawyPanel);
 				this[ECHOGENICZNOSC_KEY] = base.GetRadioData(z.EchoGroup);
 				this[JEDNORODNA_KEY] = base.GetRadioData(z.JednorodnaPanel);
@@ -54,7 +54,7 @@ namespace Lormebex.Szyja {
 				z.WielkoscY.Text = base.GetDouble(WIELKOSC_Y_KEY).ToString(INV);
 				base.SetRadioData(base.GetInt(CHARAKTER_KEY), z.CharakterGroup);
 				z.InnyCharakter.Text = base.GetString(INNY_CHARAKTER_KEY);
-				base.SetRadioData(LOK_KEWY_KEY, z.LewyPanel);
+				base.SetRadioData(LOK_LEWY_KEY, z.LewyPanel);
 				base.SetRadioData(LOK_PRAWY_KEY, z.PrawyPanel);
 				base.SetRadioData(ECHOGENICZNOSC_KEY, z.EchoGroup);
 				base.SetRadioData(JEDNORODNA_KEY, z.JednorodnaPanel);
@@ -66,13 +66,13 @@ namespace Lormebex.Szyja {
 			render.Write("Lokalizacja: ");
 			int lok = this.GetInt(LOKALIZACJA_KEY);
 			if (lok != 4) {
-				render.Write(Strings.GetString(lok, Strings.Tarczyca.ZMIANA_LOKALIZCJA));
+				render.Write(Strings.GetString(lok, Strings.Tarczyca.ZMIANA_LOKALIZACJA));
 			} else {
 				render.Write(this.GetString(INNA_LOKALIZACJA_KEY));
 			}
 			int plat = 0;
 			if (lok == 1) plat = GetInt(LOK_PRAWY_KEY);
-			if (lok == 2) plat = GetInt(LOK_KEWY_KEY);
+			if (lok == 2) plat = GetInt(LOK_LEWY_KEY);
 			if (plat > 0) {
 				render.Write(", "+Strings.GetString(plat, Strings.Tarczyca.PLAT));
 			}
@@ -109,7 +109,7 @@ namespace Lormebex.Szyja {
 		public static readonly String WIELKOSC_Y_KEY = "wy";
 		public static readonly String CHARAKTER_KEY = "charak";
 		public static readonly String INNY_CHARAKTER_KEY = "inny_char";
-		public static readonly String LOK_KEWY_KEY = "lok_lewy";
+		public static readonly String LOK_LEWY_KEY = "lok_lewy";
 		public static readonly String LOK_PRAWY_KEY = "lok_prawy";
 		public static readonly String ECHOGENICZNOSC_KEY = "echogen";
 		public static readonly String JEDNORODNA_KEY = "jednor";

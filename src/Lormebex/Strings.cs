@@ -7,7 +7,7 @@ namespace Lormebex {
 		}
 
 		public static class Tarczyca {
-			public static readonly string[] ZMIANA_LOKALIZCJA = { "płat prawy", "płat lewy", "cieśń", "inna" };
+			public static readonly string[] ZMIANA_LOKALIZACJA = { "płat prawy", "płat lewy", "cieśń", "inna" };
 			public static readonly string[] PLAT = { "biegun górny", "część środkowa", "biegun dolny" };
 			public static readonly string[] CHARAKTER_ZMIANY = { "lita", "torbielowata", "lito-torbielowata", "gąbczasta", "zwapnienie", "inny" };
 			public static readonly string[] ECHO_ZMIANY = { "bezechowa", "hipoechogeniczna", "izoechogeniczna", "hiperechogeniczna" };

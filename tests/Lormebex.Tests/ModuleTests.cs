@@ -72,14 +72,14 @@ namespace Lormebex.Tests {
 			var module = new ZmianyOgniskoweDataModule();
 			var form = new ZmianyOgniskowe();
 			module[ZmianyOgniskoweDataModule.LOKALIZACJA_KEY] = 3;
-			module[ZmianyOgniskoweDataModule.LOK_KEWY_KEY] = 2;
+			module[ZmianyOgniskoweDataModule.LOK_LEWY_KEY] = 2;
 			module[ZmianyOgniskoweDataModule.WIELKOSC_X_KEY] = 12.5;
 			module[ZmianyOgniskoweDataModule.INNY_CHARAKTER_KEY] = "mieszana";
 			module.SetData(form);
 			var back = new ZmianyOgniskoweDataModule();
 			back.GetData(form);
 			Assert.Equal(3, back.GetInt(ZmianyOgniskoweDataModule.LOKALIZACJA_KEY));
-			Assert.Equal(2, back.GetInt(ZmianyOgniskoweDataModule.LOK_KEWY_KEY));
+			Assert.Equal(2, back.GetInt(ZmianyOgniskoweDataModule.LOK_LEWY_KEY));
 			Assert.Equal(12.5, back.GetDouble(ZmianyOgniskoweDataModule.WIELKOSC_X_KEY));
 			Assert.Equal("mieszana", back.GetString(ZmianyOgniskoweDataModule.INNY_CHARAKTER_KEY));
 			Assert.Equal(0, back.GetInt(ZmianyOgniskoweDataModule.JEDNORODNA_KEY));

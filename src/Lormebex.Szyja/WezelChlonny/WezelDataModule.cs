@@ -16,7 +16,7 @@ namespace Lormebex.Szyja
         public static readonly string WNEKA_KEY = "wneka";
         public static readonly string UNACZYNIENIE_OB_KEY = "unacz_ob";
         public static readonly string UNACZYNIENIE_KEY = "unacz";
-        public static readonly string UNACZYNIENEI_INNE_KEY = "unacz_in";
+        public static readonly string UNACZYNIENIE_INNE_KEY = "unacz_in";
 
         public WezelDataModule()
             : base()
@@ -37,7 +37,7 @@ namespace Lormebex.Szyja
             this[WNEKA_KEY] = 1;
             this[UNACZYNIENIE_OB_KEY] = false;
             this[UNACZYNIENIE_KEY] = 1;
-            this[UNACZYNIENEI_INNE_KEY] = "";
+            this[UNACZYNIENIE_INNE_KEY] = "";
             this[POJEDYNCZE_OB_KEY] = false;
         }
 
@@ -58,7 +58,7 @@ namespace Lormebex.Szyja
                 map.Register(WNEKA_KEY, @this.WnekaPanel, typeof(RadioButton));
                 map.Register(UNACZYNIENIE_OB_KEY, @this.UnaczynienieCheck, typeof(bool));
                 map.Register(UNACZYNIENIE_KEY, @this.UnaczynieniePanel, typeof(RadioButton));
-                map.Register(UNACZYNIENEI_INNE_KEY, @this.Unaczynienie, typeof(string));
+                map.Register(UNACZYNIENIE_INNE_KEY, @this.Unaczynienie, typeof(string));
                 map.Register(POJEDYNCZE_OB_KEY, @this.PojedynczyCheck, typeof(bool));
             }
 
@@ -170,7 +170,7 @@ namespace Lormebex.Szyja
                     }
                     if (vascularization == 5)
                     {
-                        render.Write(GetString(UNACZYNIENEI_INNE_KEY));
+                        render.Write(GetString(UNACZYNIENIE_INNE_KEY));
                     }
                 }
 
