@@ -95,9 +95,9 @@ namespace Lormebex.Szyja {
 
 			render.Write("Echogeniczność: ");
 			render.Write(Strings.GetString(this.GetInt(ECHOGENICZNOSC_KEY), Strings.Tarczyca.ECHO_ZMIANY));
-			cha = this.GetInt(JEDNORODNA_KEY);
-			if (cha == 1) render.Write(", jednorodna");
-			if (cha == 2) render.Write(", niejednorodna");
+			int jednorodna = this.GetInt(JEDNORODNA_KEY);
+			if (jednorodna == 1) render.Write(", jednorodna");
+			if (jednorodna == 2) render.Write(", niejednorodna");
 			render.NewLine();
 
 			return render;

@@ -81,13 +81,13 @@ namespace Lormebex.Szyja
 
         public override Render FillRender(Render render)
         {
-            int height = GetInt(WIDOCZNE_KEY);
+            int visibility = GetInt(WIDOCZNE_KEY);
 
-            if (height == 1)
+            if (visibility == 1)
             {
                 render.Write("widoczne");
             }
-            if (height == 2)
+            if (visibility == 2)
             {
                 render.Write("niewidoczne");
             }
